@@ -35,7 +35,7 @@ namespace IT_GERTEC44
 
         private void Escrever(byte Valor)
         {
-            while((IT_ABS.KcmsW32.Porta.Inpout32.Ler(0x64) & 2) == 1); 
+            while((IT_ABS.KcmsW32.Porta.Inpout32.Ler(0x64) & 2) != 0); 
             IT_ABS.KcmsW32.Porta.Inpout32.Escrever(Endereco, Valor);
             System.Threading.Thread MyThread = new System.Threading.Thread(Dispara);
             MyThread.Start();
