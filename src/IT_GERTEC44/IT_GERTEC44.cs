@@ -4,7 +4,7 @@ namespace IT_GERTEC44
     {        
         private const int Endereco = 0x60;        
         private bool ComThread = PdvParam.PdvParam.TclThread;
-        private int Velocidade = PdvParam.PdvParam.TclDelay;
+        private int Atraso = PdvParam.PdvParam.TclDelay;
 
         public IT_GERTEC44()
         {
@@ -28,7 +28,7 @@ namespace IT_GERTEC44
         private void Processa()
         {
             int i = 0;
-            while (i < Velocidade)
+            while (i < Atraso)
                 i++;
             return;
         }
