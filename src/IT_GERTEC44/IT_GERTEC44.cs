@@ -37,8 +37,7 @@ namespace IT_GERTEC44
         {
             while((IT_ABS.KcmsW32.Porta.Inpout32.Ler(0x64) & 2) != 0); 
             IT_ABS.KcmsW32.Porta.Inpout32.Escrever(Endereco, Valor);
-            System.Threading.Thread MyThread = new System.Threading.Thread(Dispara);
-            MyThread.Start();
+            new System.Threading.Thread(Dispara).Start();
             Processa();
             return;
         }     
